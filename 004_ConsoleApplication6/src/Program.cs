@@ -1,7 +1,6 @@
-using White.Core;
-using White.Core.WindowsAPI.Keyboard;
-using White.Core.UIItems.Finders;
-using White.Core.Factory;
+using Core;
+using Core.UIItems.Finders;
+using Core.Factory;
 using NUnit.Framework;
 using System.Threading;
 
@@ -15,14 +14,14 @@ namespace ConsoleApplication6
             Assert.IsNotNull(application);
 
             // NoCache makes White look elements up fresh each time instead of reusing cached ones.
-            White.Core.UIItems.WindowItems.Window window = application.GetWindow("KinskyDesktop", InitializeOption.NoCache);
+            Core.UIItems.WindowItems.Window window = application.GetWindow("KinskyDesktop", InitializeOption.NoCache);
             Assert.IsNotNull(window);
 
             // Fixed five-second pause so the window's content can finish loading before the button
             // lookup; without it the search can run before the room button exists.
             Thread.Sleep(5000);
 
-            White.Core.UIItems.Button listButton = window.Get<White.Core.UIItems.Button>(SearchCriteria.ByAutomationId("SelectRoomButton"));
+            Core.UIItems.Button listButton = window.Get<Core.UIItems.Button>(SearchCriteria.ByAutomationId("SelectRoomButton"));
             Assert.IsNotNull(listButton);
             listButton.Click();
         }
