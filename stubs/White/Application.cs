@@ -12,7 +12,7 @@ namespace Core
         /// <summary>
         /// How long a window look-up waits for the window, in milliseconds.
         /// </summary>
-        public const int WindowWait = 10000;
+        private const int WindowWait = 10000;
 
         private readonly Process process;
 

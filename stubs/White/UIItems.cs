@@ -68,9 +68,7 @@ namespace Core.UIItems.WindowItems
 {
     public enum DisplayState
     {
-        Restored,
-        Minimized,
-        Maximized
+        Restored
     }
 
     public abstract class Window
