@@ -27,8 +27,8 @@ namespace FrontEndAndClientApps.Tests
         {
             var orders = Repository.GetAllOrders();
 
-            Assert.AreEqual(96, orders.Count);
-            CollectionAssert.AreEqual(new[] { 1, 2, 4, 7, 10, 13, 16, 24, 27 }, orders.Take(9).Select(o => o.OrderNumber));
+            Assert.AreEqual(93, orders.Count);
+            CollectionAssert.AreEqual(new[] { 1, 2, 4, 7, 24, 27, 37, 55, 57 }, orders.Take(9).Select(o => o.OrderNumber));
             Assert.AreEqual(399, orders.Last().OrderNumber);
             // Lines hold the repository's own product, not a copy.
             Assert.AreSame(Repository.GetAllProducts()[1], orders[0].Lines[0].Product);
@@ -41,7 +41,7 @@ namespace FrontEndAndClientApps.Tests
         {
             var some = Repository.GetSomeOrders();
 
-            CollectionAssert.AreEqual(new[] { 7, 10, 13, 16, 24, 27, 37 }, some.Select(o => o.OrderNumber));
+            CollectionAssert.AreEqual(new[] { 7, 24, 27, 37, 55, 57, 64 }, some.Select(o => o.OrderNumber));
             Assert.AreSame(Repository.GetAllOrders()[3], some[0]);
         }
 
@@ -67,7 +67,7 @@ namespace FrontEndAndClientApps.Tests
             Assert.AreNotSame(first, second);
             first.Clear();
             Assert.AreEqual(7, second.Count);
-            Assert.AreEqual(96, Repository.GetAllOrders().Count);
+            Assert.AreEqual(93, Repository.GetAllOrders().Count);
         }
     }
 }

@@ -247,7 +247,7 @@ namespace Tests
           
           // Every pass reuses the same leaf and window objects, so the assertions at the top of
           // the loop re-check them each time.
-          for (int i = 1; i < 10; i++)
+          for (int i = 1; i <= 10; i++)
           {
             Assert.IsNotNull(leaf);
             leaf.Select();

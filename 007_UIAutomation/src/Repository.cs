@@ -629,15 +629,12 @@ namespace UIAutomation
             o4.Lines.Add(new OrderLine(_products[320], 47.47m, 3));
             o4.Lines.Add(new OrderLine(_products[321], 42.80m, 3));
             o4.Lines.Add(new OrderLine(_products[322], 25.42m, 60));
-            _orders.Add(o4);
             var o5 = new Order {OrderNumber = 13, DateOrderPlaced = new DateTime(2002, 1, 14)};
             o5.Lines.Add(new OrderLine(_products[320], 45.37m, 3));
             o5.Lines.Add(new OrderLine(_products[321], 40.49m, 3));
             o5.Lines.Add(new OrderLine(_products[322], 26.37m, 60));
-            _orders.Add(o5);
             var o6 = new Order {OrderNumber = 16, DateOrderPlaced = new DateTime(2002, 1, 14)};
             o6.Lines.Add(new OrderLine(_products[323], 50.26m, 3));
-            _orders.Add(o6);
             var o7 = new Order {OrderNumber = 21, DateOrderPlaced = new DateTime(2002, 1, 15)};
             o7.Lines.Add(new OrderLine(_products[351], 5.78m, 550));
             o7.Lines.Add(new OrderLine(_products[352], 1.16m, 550));
@@ -940,8 +937,7 @@ namespace UIAutomation
 
             // Only some of the orders built above reach _orders, and in this order. The list
             // starts with o0–o3 (added as each was built), then jumps to o9 and skips o4–o8, o21,
-            // o29, o30, o49, o69, o70, o89–o91 and o106, which are built but then dropped. o4, o5
-            // and o6 call _orders.Add, but o7 and o8 never do, so those two are never added.
+            // o29, o30, o49, o69, o70, o89–o91 and o106, which are built but then dropped.
             // Positions in _orders are therefore not order numbers: _orders[4] is order 24 (o9),
             // not order 10. GetSomeOrders indexes by position, so adding, removing or reordering
             // any line here changes which orders it returns.

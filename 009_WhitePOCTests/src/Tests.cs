@@ -13,7 +13,16 @@ namespace WhitePOCTests
 		public void SetUp()
 		{
 			application = White.Application.Launch("WhitePOC.exe");
-			window1 = application.GetWindow("Window1");
+			try
+			{
+				window1 = application.GetWindow("Window1");
+			}
+			catch
+			{
+				// TearDown does not run after a failed SetUp, so the launched instance is killed here.
+				application.Kill();
+				throw;
+			}
 		}
 
 		[TearDown]

@@ -10,12 +10,16 @@ namespace Unit_Test.Tests
         [Test]
         public void OpenAbout()
         {
-			MDIParent ModalParent = Main.Open();
-            About AboutWindow = ModalParent.OpenAboutWindow();
-            AboutWindow.Output();
-            // Close is only reached when every step before it succeeds; if opening the dialog
-            // throws, the launched process is left running.
-            Main.Close();
+            try
+            {
+                MDIParent ModalParent = Main.Open();
+                About AboutWindow = ModalParent.OpenAboutWindow();
+                AboutWindow.Output();
+            }
+            finally
+            {
+                Main.Close();
+            }
         }
     }
 }
