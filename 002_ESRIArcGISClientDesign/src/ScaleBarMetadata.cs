@@ -3,6 +3,7 @@ using Microsoft.Windows.Design.Metadata;
 using ESRI.ArcGIS.Client.Design.Types.Core;
 using System.ComponentModel;
 using ESRI.ArcGIS.Client.Design.Properties;
+using ESRI.ArcGIS.Client.Design.Common;
 namespace ESRI.ArcGIS.Client.Design
 {
 	internal class ScaleBarMetadata : AttributeTableBuilder
@@ -26,8 +27,7 @@ namespace ESRI.ArcGIS.Client.Design
 			b.AddCustomAttributes("TargetWidth", new CategoryAttribute(Resources.CommonProperties));
 			b.AddCustomAttributes("TextColor", new CategoryAttribute(Resources.CommonProperties));
 			b.AddCustomAttributes("Map", new CategoryAttribute(Resources.ScaleBarSettings));
-            // The literal matches ToolboxCategoryPaths.ESRI, so change both together.
-            b.AddCustomAttributes(new ToolboxCategoryAttribute("ESRI", false));
+            b.AddCustomAttributes(new ToolboxCategoryAttribute(ToolboxCategoryPaths.ESRI, false));
 		}
 	}
 }
