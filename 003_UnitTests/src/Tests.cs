@@ -69,8 +69,8 @@ namespace UnitTests
             	Verify.AreEqual("This should set the name", nameBox.Text);
             	Verify.AreEqual("This should set the comment", commentBox.Text);
 
-                TextBox test2 = mainWindow.Get<TextBox>("basicTextBlock");
-                Assert.IsNotNull(test2, "Could not find basicTextBlock on main window");
+                TextBox basicTextBlock = mainWindow.Get<TextBox>("basicTextBlock");
+                Assert.IsNotNull(basicTextBlock, "Could not find basicTextBlock on main window");
             }
             finally
             {

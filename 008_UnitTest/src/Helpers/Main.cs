@@ -24,9 +24,9 @@ namespace Unit_Test.Helpers
         {
             // The executable path and working directory are fixed absolute paths, so the test runs
             // only on a machine with that layout.
-            ProcessStartInfo applicationDirectory = new ProcessStartInfo("D:\\TFS\\TALTATEC\\ELMERA\\Source\\White Tests\\ModalTest\\ModalTest\\bin\\Debug\\ModalTest.exe");
-            applicationDirectory.WorkingDirectory = "D:\\TFS\\TALTATEC\\ELMERA\\Source\\White Tests\\ModalTest\\ModalTest\\bin\\Debug";
-            application = Application.Launch(applicationDirectory);
+            ProcessStartInfo startInfo = new ProcessStartInfo("D:\\TFS\\TALTATEC\\ELMERA\\Source\\White Tests\\ModalTest\\ModalTest\\bin\\Debug\\ModalTest.exe");
+            startInfo.WorkingDirectory = "D:\\TFS\\TALTATEC\\ELMERA\\Source\\White Tests\\ModalTest\\ModalTest\\bin\\Debug";
+            application = Application.Launch(startInfo);
             // The repository is tied to this launch's session; Main keeps it and the application
             // in static fields, so one test at a time owns them.
             screens = new ScreenRepository(application.ApplicationSession);

@@ -25,9 +25,9 @@ namespace Unit_Test.Screens {
 		{
 			// The menu must be clicked open before its child "About" item is looked up and
 			// clicked.
-			Menu tempMenu = menuStrip.MenuItem(new string[]{"Help"});
-			tempMenu.Click();
-			tempMenu.ChildMenus.Find("About").Click();
+			Menu helpMenu = menuStrip.MenuItem(new string[]{"Help"});
+			helpMenu.Click();
+			helpMenu.ChildMenus.Find("About").Click();
 			// The dialog is fetched as a modal of this window.
 			return screenRepository.GetModal<About>("About", window, InitializeOption.NoCache);
 		}
